@@ -1,0 +1,15 @@
+namespace Talvitec.SUTime.Timex.Parsers.Chain
+{
+    using TemporalOp;
+
+    public class OperatorChainItem : ChainItem
+    {
+        public OperatorChainItem(TemporalOperator temporalOperator)
+            : base(temporalOperator.Name)
+        {
+            Operator = temporalOperator;
+        }
+
+        public TemporalOperator Operator { get; }
+    }
+}

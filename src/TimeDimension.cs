@@ -1,0 +1,9 @@
+namespace Talvitec.SUTime.Timex
+{
+    public enum TimeDimension
+    {
+        None,
+        Past,
+        Future
+    }
+}
