@@ -7,9 +7,6 @@ namespace Talvitec.SUTime.Timex.Parsers.Chain
         public OperatorChainItem(TemporalOperator temporalOperator)
             : base(temporalOperator.Name)
         {
-            Operator = temporalOperator;
         }
-
-        public TemporalOperator Operator { get; }
     }
 }
