@@ -9,7 +9,7 @@ namespace Talvitec.SUTime.Timex
         /// Order matters: for each piece of text, the first parser that returns a non-null item
         /// wins.
         /// </summary>
-        public static TimexParser Instance = new TimexParser(DateSpecificParser.Instance, OffsetSpecificParser.Instance, MaskedSpeficParser.Instance, ConstantParser.Instance, OtherSpecificParser.Instance);
+        public static TimexParser Instance = new TimexParser(DateSpecificParser.Instance, OffsetSpecificParser.Instance, MaskedSpecificParser.Instance, ConstantParser.Instance, OtherSpecificParser.Instance);
 
         private readonly ISpecificParser[] parsers;
 

@@ -11,9 +11,9 @@ namespace Talvitec.SUTime.Timex.Parsers
     /// Parser specific entity only
     /// </summary>
     /// <seealso cref="Talvitec.SUTime.Timex.Parsers.ISpecificParser" />
-    public class MaskedSpeficParser : ISpecificParser
+    public class MaskedSpecificParser : ISpecificParser
     {
-        public static readonly MaskedSpeficParser Instance = new MaskedSpeficParser();
+        public static readonly MaskedSpecificParser Instance = new MaskedSpecificParser();
 
         private readonly Regex fullWeekRegex = new Regex(@"(\d{4}|x{4})-?W(\d{1,2}|x{1,2})-?(\d|x)T(\d{2}):(\d{2})", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private readonly Regex fullMonthRegex = new Regex(@"(\d{4}|x{4})-(\d{2}|x{2})-(\d{1,2}|x{1,2})T(\d{2}):(\d{2})", RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
