@@ -13,7 +13,7 @@ namespace Talvitec.SUTime.Timex.Parsers
         /// <summary>
         /// Maps each constant to its TimeLabel, compiled as a case-insensitive pattern.
         /// </summary>
-        private readonly Dictionary<TemporalItem, Regex> yearTable = new Dictionary<TemporalItem, Regex>();
+        private readonly Dictionary<TemporalItem, Regex> labelTable = new Dictionary<TemporalItem, Regex>();
 
         public static readonly ConstantParser Instance = new ConstantParser();
 
@@ -22,7 +22,7 @@ namespace Talvitec.SUTime.Timex.Parsers
             foreach (var item in Constants.Instance.GetAllTimeItems())
             {
                 var reg = new Regex(item.TimeLabel, RegexOptions.Compiled | RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                yearTable[item] = reg;
+                labelTable[item] = reg;
             }
         }
 
@@ -30,7 +30,7 @@ namespace Talvitec.SUTime.Timex.Parsers
         {
             // Unanchored, so a label found anywhere in the text counts; among several matches the
             // first in dictionary order wins; null if none.
-            return yearTable.Where(item => item.Value.IsMatch(request)).Select(item => item.Key).FirstOrDefault();
+            return labelTable.Where(item => item.Value.IsMatch(request)).Select(item => item.Key).FirstOrDefault();
         }
     }
 }
