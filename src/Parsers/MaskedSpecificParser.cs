@@ -39,7 +39,7 @@ namespace Talvitec.SUTime.Timex.Parsers
         /// </summary>
         public TemporalItem Parse(string text)
         {
-            var result = ParseFullResult(text);
+            var result = ParseFullWeekRegex(text);
             if (result != null)
             {
                 return result;
@@ -233,7 +233,7 @@ namespace Talvitec.SUTime.Timex.Parsers
             return null;
         }
 
-        private TemporalItem ParseFullResult(string text)
+        private TemporalItem ParseFullWeekRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
             Match year = fullWeekRegex.Match(text);
