@@ -299,10 +299,10 @@ namespace Talvitec.SUTime.Timex.Parsers
             if (length < text.Length)
             {
                 text = text.Substring(length);
-                var parser = ConstantParser.Instance.Parse(text);
-                if (parser != null)
+                var constant = ConstantParser.Instance.Parse(text);
+                if (constant != null)
                 {
-                    return parser.Resolve(new PartialTimeItem(partial)).Range;
+                    return constant.Resolve(new PartialTimeItem(partial)).Range;
                 }
             }
 
