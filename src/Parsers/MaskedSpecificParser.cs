@@ -103,8 +103,8 @@ namespace Talvitec.SUTime.Timex.Parsers
             {
                 // A masked first digit becomes 1 and a masked second digit 9, so only the last two
                 // masks widen the range.
-                var year = string.Compare(result.Groups[2].Value, "x", StringComparison.InvariantCultureIgnoreCase) == 0 ? 1.ToString() : result.Groups[2].Value;
-                year += string.Compare(result.Groups[3].Value, "x", StringComparison.InvariantCultureIgnoreCase) == 0 ? 9.ToString() : result.Groups[3].Value;
+                var year = string.Compare(result.Groups[2].Value, "x", StringComparison.InvariantCultureIgnoreCase) == 0 ? "1" : result.Groups[2].Value;
+                year += string.Compare(result.Groups[3].Value, "x", StringComparison.InvariantCultureIgnoreCase) == 0 ? "9" : result.Groups[3].Value;
                 year += result.Groups[4].Value;
                 year += result.Groups[5].Value;
 
