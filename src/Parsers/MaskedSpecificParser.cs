@@ -161,13 +161,13 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseYearMonthDayRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = yearMonthDayRegex.Match(text);
-            if (year.Success && year.Groups.Count == 4)
+            Match match = yearMonthDayRegex.Match(text);
+            if (match.Success && match.Groups.Count == 4)
             {
-                result.Year = year.Groups[1].Value;
-                result.Month = year.Groups[2].Value;
-                result.Day = year.Groups[3].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Month = match.Groups[2].Value;
+                result.Day = match.Groups[3].Value;
+                return Create(text, result, match.Length);
             }
 
             return null;
@@ -176,13 +176,13 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseYearWeekDayRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = yearWeekDayRegex.Match(text);
-            if (year.Success && year.Groups.Count == 4)
+            Match match = yearWeekDayRegex.Match(text);
+            if (match.Success && match.Groups.Count == 4)
             {
-                result.Year = year.Groups[1].Value;
-                result.Week = year.Groups[2].Value;
-                result.DayOfWeek = year.Groups[3].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Week = match.Groups[2].Value;
+                result.DayOfWeek = match.Groups[3].Value;
+                return Create(text, result, match.Length);
             }
             
             return null;
@@ -191,12 +191,12 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseYearWeekRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = yearWeekRegex.Match(text);
-            if (year.Success && year.Groups.Count == 3)
+            Match match = yearWeekRegex.Match(text);
+            if (match.Success && match.Groups.Count == 3)
             {
-                result.Year = year.Groups[1].Value;
-                result.Week = year.Groups[2].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Week = match.Groups[2].Value;
+                return Create(text, result, match.Length);
             }
             
             return null;
@@ -205,12 +205,12 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseYearMonthRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = yearMonthRegex.Match(text);
-            if (year.Success && year.Groups.Count == 3)
+            Match match = yearMonthRegex.Match(text);
+            if (match.Success && match.Groups.Count == 3)
             {
-                result.Year = year.Groups[1].Value;
-                result.Month = year.Groups[2].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Month = match.Groups[2].Value;
+                return Create(text, result, match.Length);
             }
             
             return null;
@@ -219,15 +219,15 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseFullMonthRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = fullMonthRegex.Match(text);
-            if (year.Success && year.Groups.Count == 6)
+            Match match = fullMonthRegex.Match(text);
+            if (match.Success && match.Groups.Count == 6)
             {
-                result.Year = year.Groups[1].Value;
-                result.Month = year.Groups[2].Value;
-                result.Day = year.Groups[3].Value;
-                result.Hour = year.Groups[4].Value;
-                result.Minute = year.Groups[5].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Month = match.Groups[2].Value;
+                result.Day = match.Groups[3].Value;
+                result.Hour = match.Groups[4].Value;
+                result.Minute = match.Groups[5].Value;
+                return Create(text, result, match.Length);
             }
 
             return null;
@@ -236,15 +236,15 @@ namespace Talvitec.SUTime.Timex.Parsers
         private TemporalItem ParseFullWeekRegex(string text)
         {
             ParsedTextResult result = new ParsedTextResult();
-            Match year = fullWeekRegex.Match(text);
-            if (year.Success && year.Groups.Count == 6)
+            Match match = fullWeekRegex.Match(text);
+            if (match.Success && match.Groups.Count == 6)
             {
-                result.Year = year.Groups[1].Value;
-                result.Week = year.Groups[2].Value;
-                result.DayOfWeek = year.Groups[3].Value;
-                result.Hour = year.Groups[4].Value;
-                result.Minute = year.Groups[5].Value;
-                return Create(text, result, year.Length);
+                result.Year = match.Groups[1].Value;
+                result.Week = match.Groups[2].Value;
+                result.DayOfWeek = match.Groups[3].Value;
+                result.Hour = match.Groups[4].Value;
+                result.Minute = match.Groups[5].Value;
+                return Create(text, result, match.Length);
             }
 
             return null;
