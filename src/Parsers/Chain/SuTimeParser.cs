@@ -25,7 +25,7 @@ namespace Talvitec.SUTime.Timex.Parsers.Chain
         private static ChainItem Classify(string word)
         {
             var temporalOperator = OperatorsRegistry.GetOperator(word);
-            return temporalOperator != null ? new OperatorChainItem(temporalOperator) : (ChainItem)new TextChainItem(word);
+            return temporalOperator != null ? new OperatorChainItem(temporalOperator) : new TextChainItem(word);
         }
     }
 }
